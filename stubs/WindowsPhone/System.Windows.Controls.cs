@@ -22,7 +22,8 @@ namespace System.Windows.Controls
     }
 
     /// <summary>
-    /// Shows, for each item of ItemsSource, its property named by DisplayMemberPath.
+    /// Shows, for each item of ItemsSource, its property named by DisplayMemberPath (read by
+    /// PhoneHost.Shown).
     /// </summary>
     public class ListBox
     {
