@@ -36,8 +36,12 @@ namespace LorraVik.Data
                 serializer = new DataContractJsonSerializer(typeof(ObservableCollection<Product>));
 
                 // e.Result throws if the request failed. This runs after the button's try block
-                // has returned, so the error must be shown here.
-                Database.Instance.Products = serializer.ReadObject(e.Result) as ObservableCollection<Product>;
+                // has returned, so the error must be shown here. The response stream is closed
+                // once it is read, which releases the connection.
+                using (System.IO.Stream stream = e.Result)
+                {
+                    Database.Instance.Products = serializer.ReadObject(stream) as ObservableCollection<Product>;
+                }
             }
             catch (Exception ex)
             {
