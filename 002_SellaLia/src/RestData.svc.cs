@@ -16,7 +16,7 @@ namespace SellaLia
         /// </summary>
         [WebGet(UriTemplate = "/Test?name={name}", BodyStyle = WebMessageBodyStyle.Bare)]
         [OperationContract]
-        System.String TestRest(System.String name);
+        string TestRest(string name);
 
         /// <summary>
         /// Bare with Json serializes the list as a plain JSON array of objects with ProductId and
